@@ -1,0 +1,5 @@
+public class HintData
+{
+    public int Id;
+    public string TipImg;
+}
