@@ -80,7 +80,7 @@ public class GameController : MonoBehaviour
 
     void Create(Vector2 mousePos)
     {
-        ClickEffects eff = effectList.Find(p => p.isPlaying == true);
+        ClickEffects eff = effectList.Find(p => p.isPlaying == false);
         if (eff == null)
         {
             GameObject go = ResourcesManager.Instance.GetGameObject("Effect/ClickEffects", "ClickEffects");
