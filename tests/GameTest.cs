@@ -16,8 +16,17 @@ public abstract class GameTest
 
     protected GameTest()
     {
+        PlayerPrefs.DeleteAll();
+        Start(SystemLanguage.English);
+    }
+
+    /// <summary>
+    /// A fresh scene, the game started in the language; PlayerPrefs stay.
+    /// </summary>
+    protected static void Start(SystemLanguage language)
+    {
         Engine.Reset();
-        Application.systemLanguage = SystemLanguage.English;
+        Application.systemLanguage = language;
         new GameObject("Canvas", typeof(RectTransform), typeof(Canvas));
         new GameObject("Main Camera", typeof(Camera));
         new GameObject("GameController", typeof(GameController));

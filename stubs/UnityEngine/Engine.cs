@@ -38,8 +38,8 @@ namespace UnityEngine
         }
 
         /// <summary>
-        /// A fresh scene: every scene object destroyed, PlayerPrefs, Time, Input and the event
-        /// system's pointer cleared. Loaded assets stay, as they do in Unity.
+        /// A fresh scene: every scene object destroyed, Time, Input and the event system's pointer
+        /// cleared. Loaded assets and PlayerPrefs stay, as they do in Unity.
         /// </summary>
         public static void Reset()
         {
@@ -48,7 +48,6 @@ namespace UnityEngine
                 if (!go.asset && go.transform.parent == null)
                     Object.Destroy(go);
             }
-            PlayerPrefs.DeleteAll();
             Time.time = 0;
             Input.buttonDown = false;
             Input.mousePosition = Vector3.zero;
