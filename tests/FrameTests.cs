@@ -8,8 +8,7 @@ public class FrameTests : GameTest
 {
     static string[] Screen()
     {
-        Transform canvas = FrameManager.Instance.canvas.transform;
-        return Enumerable.Range(0, canvas.childCount).Select(i => canvas.GetChild(i).name).ToArray();
+        return OnCanvas().Select(p => p.name).ToArray();
     }
 
     [Theory]

@@ -1,3 +1,5 @@
+using System.Collections.Generic;
+using System.Linq;
 using System.Reflection;
 using UnityEngine;
 using UnityEngine.EventSystems;
@@ -31,6 +33,15 @@ public abstract class GameTest
         new GameObject("Main Camera", typeof(Camera));
         new GameObject("GameController", typeof(GameController));
         Engine.Frame();
+    }
+
+    /// <summary>
+    /// What stands on the canvas, bottom first.
+    /// </summary>
+    protected static IEnumerable<Transform> OnCanvas()
+    {
+        Transform canvas = FrameManager.Instance.canvas.transform;
+        return Enumerable.Range(0, canvas.childCount).Select(canvas.GetChild);
     }
 
     protected static T Find<T>(string name)

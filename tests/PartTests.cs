@@ -115,8 +115,7 @@ public class PartTests : GameTest
         Input.mousePosition = new Vector3(30, 40, 0);
         Input.buttonDown = true;
         Engine.Frame();
-        Transform canvas = FrameManager.Instance.canvas.transform;
-        return Enumerable.Range(0, canvas.childCount).Select(i => canvas.GetChild(i)).Where(p => p.name == "ClickEffects").Select(p => p.GetComponent<ClickEffects>()).ToList();
+        return OnCanvas().Where(p => p.name == "ClickEffects").Select(p => p.GetComponent<ClickEffects>()).ToList();
     }
 
     [Fact]

@@ -71,13 +71,9 @@ namespace UnityEngine
         {
             get
             {
-                foreach (GameObject go in GameObject.all)
-                {
-                    Camera cam = go.components.Find(p => p is Camera) as Camera;
-                    if (cam != null && go.activeInHierarchy)
-                        return cam;
-                }
-                return null;
+                Camera cam = null;
+                GameObject.all.Find(p => p.activeInHierarchy && p.TryGetComponent(out cam));
+                return cam;
             }
         }
     }
