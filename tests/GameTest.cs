@@ -1,6 +1,5 @@
 using System.Collections.Generic;
 using System.Linq;
-using System.Reflection;
 using UnityEngine;
 using UnityEngine.EventSystems;
 using Xunit;
@@ -97,40 +96,21 @@ public abstract class GameTest
     }
 
     /// <summary>
-    /// Names the level's goods and zones as the scene does: d_x is dN_x, sw_x is swN_x.
+    /// Names the level's goods and zones as the scene does, as the host program does.
     /// </summary>
     static T Scene<T>() where T : LevelFrame
     {
         unlockAtStart = DataManage.Instance.GetBarrierData().unlockLevel;
-        T level = (T)FrameManager.Instance.CurrentFrame;
-        foreach (FieldInfo f in typeof(T).GetFields())
-        {
-            GameObject go = f.GetValue(level) is Component c ? c.gameObject : f.GetValue(level) as GameObject;
-            if (go != null && (f.Name.StartsWith("d_") || f.Name.StartsWith("sw_")))
-                go.name = f.Name.Replace("_", Id<T>() + "_");
-        }
-        return level;
+        Program.Scene();
+        return (T)FrameManager.Instance.CurrentFrame;
     }
 
     /// <summary>
-    /// Drags the goods from the bar onto the zone named, which the level has or gets, and drops it.
+    /// Drags the goods from the bar onto the zone named and drops it, as the host program does.
     /// </summary>
     protected static void Use(string goods, string zone)
     {
-        MenuGoodsItem slot = MenuFrame.Instance.FindGoods(goods);
-        GameObject zoneGo = GameObject.Find(zone);
-        if (zoneGo == null)
-        {
-            zoneGo = new GameObject(zone, typeof(BoxCollider2D));
-            zoneGo.transform.SetParent(FrameManager.Instance.CurrentFrame.transform);
-        }
-        PointerEventData data = new PointerEventData(EventSystem.current);
-        ExecuteEvents.Execute(slot.gameObject, data, ExecuteEvents.beginDragHandler);
-        ExecuteEvents.Execute(slot.gameObject, data, ExecuteEvents.dragHandler);
-        Collider2D col = zoneGo.GetComponent<Collider2D>();
-        if (slot.goods.gameObject.activeInHierarchy && col.enabled)
-            slot.goods.gameObject.SendMessage("OnTriggerEnter2D", col);
-        ExecuteEvents.Execute(slot.gameObject, data, ExecuteEvents.endDragHandler);
+        Program.Drag(goods, zone);
         Engine.Frame();
     }
 

@@ -1,12 +1,13 @@
 using System;
 using System.Collections.Generic;
+using System.Reflection;
 using UnityEngine;
 using UnityEngine.EventSystems;
 using UnityEngine.UI;
 
 /// <summary>
 /// Does the engine's part and starts the game: builds the scene's root objects, runs frames,
-/// clicks each object named on standard input (one name a line), then prints the screen.
+/// plays each line of standard input (a click, a drag or a clip's event), then prints the screen.
 /// </summary>
 public static class Program
 {
@@ -26,22 +27,101 @@ public static class Program
         new GameObject("Main Camera", typeof(Camera));
         new GameObject("GameController", typeof(GameController));
         Engine.Run(1);
-        string name;
-        while (Console.IsInputRedirected && (name = Console.ReadLine()) != null)
+        string line;
+        while (Console.IsInputRedirected && (line = Console.ReadLine()) != null)
         {
-            GameObject go = GameObject.Find(name.Trim());
-            if (go == null)
-            {
-                Console.WriteLine("nothing active is named " + name);
-                continue;
-            }
-            EventSystem.current.underPointer = new List<GameObject> { go };
-            Input.mousePosition = go.transform.position;
-            Input.buttonDown = true;
-            ExecuteEvents.Execute(go, new PointerEventData(EventSystem.current), ExecuteEvents.pointerClickHandler);
+            line = line.Trim();
+            if (line.Contains(" > "))
+                Drag(line.Substring(0, line.IndexOf(" > ")), line.Substring(line.IndexOf(" > ") + 3));
+            else if (line.StartsWith("!") || line.StartsWith("~"))
+                ClipEvent(line.Substring(1), line[0] == '!');
+            else
+                Click(line);
             Engine.Run(1);
+            Scene();
         }
         Print(canvas.transform, "");
+    }
+
+    static void Click(string name)
+    {
+        GameObject go = GameObject.Find(name);
+        if (go == null)
+        {
+            Console.WriteLine("nothing active is named " + name);
+            return;
+        }
+        EventSystem.current.underPointer = new List<GameObject> { go };
+        Input.mousePosition = go.transform.position;
+        Input.buttonDown = true;
+        ExecuteEvents.Execute(go, new PointerEventData(EventSystem.current), ExecuteEvents.pointerClickHandler);
+    }
+
+    /// <summary>
+    /// Drags the goods from the bar and drops it over the zone named, which the level has or gets;
+    /// the physics reports the overlap only while the zone's collider is on.
+    /// </summary>
+    public static void Drag(string goods, string zone)
+    {
+        MenuGoodsItem slot = MenuFrame.Instance == null ? null : MenuFrame.Instance.FindGoods(goods);
+        if (slot == null)
+        {
+            Console.WriteLine("no goods in the bar is " + goods);
+            return;
+        }
+        GameObject zoneGo = GameObject.Find(zone);
+        if (zoneGo == null)
+        {
+            zoneGo = new GameObject(zone, typeof(BoxCollider2D));
+            zoneGo.transform.SetParent(FrameManager.Instance.CurrentFrame.transform);
+        }
+        PointerEventData data = new PointerEventData(EventSystem.current);
+        ExecuteEvents.Execute(slot.gameObject, data, ExecuteEvents.beginDragHandler);
+        ExecuteEvents.Execute(slot.gameObject, data, ExecuteEvents.dragHandler);
+        Collider2D col = zoneGo.GetComponent<Collider2D>();
+        if (slot.goods.gameObject.activeInHierarchy && col.enabled)
+            slot.goods.gameObject.SendMessage("OnTriggerEnter2D", col);
+        ExecuteEvents.Execute(slot.gameObject, data, ExecuteEvents.endDragHandler);
+    }
+
+    /// <summary>
+    /// The clip of the MyAnimEvent named reaches its end, or its middle event, once it was played.
+    /// </summary>
+    static void ClipEvent(string name, bool isEnd)
+    {
+        GameObject go = GameObject.Find(name);
+        MyAnimEvent anim;
+        if (go == null || !go.TryGetComponent(out anim) || !anim.MyAnim.played)
+        {
+            Console.WriteLine("no clip is playing on " + name);
+            return;
+        }
+        if (isEnd)
+        {
+            anim.MyAnim.played = false;
+            anim.OnEndEvent();
+        }
+        else
+        {
+            anim.OnEvent1();
+        }
+    }
+
+    /// <summary>
+    /// Names the open level's goods and zones as the scene does: d_x of Lv_N is dN_x, sw_x is swN_x.
+    /// </summary>
+    public static void Scene()
+    {
+        LevelFrame level = FrameManager.Instance.CurrentFrame as LevelFrame;
+        if (level == null)
+            return;
+        string id = level.GetType().Name.Substring(3);
+        foreach (FieldInfo f in level.GetType().GetFields())
+        {
+            GameObject go = f.GetValue(level) is Component c ? c.gameObject : f.GetValue(level) as GameObject;
+            if (go != null && (f.Name.StartsWith("d_") || f.Name.StartsWith("sw_")))
+                go.name = f.Name.Replace("_", id + "_");
+        }
     }
 
     static void Print(Transform t, string indent)
