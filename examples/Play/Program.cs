@@ -31,8 +31,9 @@ public static class Program
         while (Console.IsInputRedirected && (line = Console.ReadLine()) != null)
         {
             line = line.Trim();
-            if (line.Contains(" > "))
-                Drag(line.Substring(0, line.IndexOf(" > ")), line.Substring(line.IndexOf(" > ") + 3));
+            string[] drag = line.Split(" > ");
+            if (drag.Length == 2)
+                Drag(drag[0], drag[1]);
             else if (line.StartsWith("!") || line.StartsWith("~"))
                 ClipEvent(line.Substring(1), line[0] == '!');
             else
@@ -118,8 +119,11 @@ public static class Program
         string id = level.GetType().Name.Substring(3);
         foreach (FieldInfo f in level.GetType().GetFields())
         {
-            GameObject go = f.GetValue(level) is Component c ? c.gameObject : f.GetValue(level) as GameObject;
-            if (go != null && (f.Name.StartsWith("d_") || f.Name.StartsWith("sw_")))
+            if (!f.Name.StartsWith("d_") && !f.Name.StartsWith("sw_"))
+                continue;
+            object value = f.GetValue(level);
+            GameObject go = value is Component c ? c.gameObject : value as GameObject;
+            if (go != null)
                 go.name = f.Name.Replace("_", id + "_");
         }
     }
