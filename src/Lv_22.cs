@@ -73,7 +73,7 @@ public class Lv_22 : LevelFrame
         };
         sw_dz.onValueChange = delegate(bool isOn) {
             // This is the reverse order: turning sw_dz on while sw_kg is off plays yjAnim at once.
-            if (!isGet && !sw_kg.isOn) {
+            if (isOn && !isGet && !sw_kg.isOn) {
                 yjAnim.Play ();
             }
         };

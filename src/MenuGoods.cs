@@ -72,6 +72,7 @@ public class MenuGoods : MonoBehaviour
 			isTrigger = true;
 			triggerGo = collider.gameObject;
 			anim.SetBool("trigger", isTrigger);
+			transform.localScale = initScale * 1.2f;
 		}
 	}
 }

@@ -22,6 +22,8 @@ public class Levels21To30Tests : GameTest
         Lv_22 lv = Play<Lv_22>();
         Click(lv.sw_dz);
         End(lv.yjAnim);
+        Click(lv.sw_dz);
+        Assert.False(lv.yjAnim.MyAnim.played); // only switching on plays it
         lv.d_xp.SetActive(true); // yjAnim clip shows it
         Click(lv.d_xp);
         Use("d22_xp", "sw22_yj");
