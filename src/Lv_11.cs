@@ -12,7 +12,7 @@ public class Lv_11 : LevelFrame
     public MyAnimEvent scAnim;
     public MyAnimEvent cgAnim;
 
-    int curNnum = 0;
+    int curNum = 0;
     bool isGet = false;
     /// <summary>
     /// isPlay blocks further clicks on sw_sq until tiaoAnim ends. Nothing resets it after the
@@ -37,22 +37,22 @@ public class Lv_11 : LevelFrame
             isGet = true;
             MenuFrame.Instance.AddGoods(d_zd);
         };
-        UIEventListener.Get(sw_sq).onClick = OnClickQian;
+        UIEventListener.Get(sw_sq).onClick = OnClickSq;
     }
 
     /// <summary>
     /// The first click plays tiaoAnim. The second click fails only if d_zd was never taken, and
     /// later clicks do nothing.
     /// </summary>
-    void OnClickQian()
+    void OnClickSq()
     {
         if (isPlay == false)
         {
             isPlay = true;
-            curNnum++;
-            if (curNnum == 1)
+            curNum++;
+            if (curNum == 1)
                 tiaoAnim.Play();
-            else if (curNnum == 2 && isGet == false)
+            else if (curNum == 2 && isGet == false)
                 zdAnim.Play();
         }
     }

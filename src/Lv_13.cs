@@ -16,7 +16,7 @@ public class Lv_13 : LevelFrame
     public MyAnimEvent sbAnim;
     public MyAnimEvent jdAnim;
 
-    int curInt;
+    int curNum;
 
     public override void Open()
     {
@@ -47,8 +47,8 @@ public class Lv_13 : LevelFrame
     /// </summary>
     void OnClickMj()
     {
-        curInt++;
-        if (curInt >= 3)
+        curNum++;
+        if (curNum >= 3)
         {
             mjAnim.endShowGo[0] = d_dan;
         }
