@@ -208,7 +208,7 @@ public class MenuFrame : MonoBehaviour
         MenuGoodsItem item = goodsList.Find(p => p.Data == null);
         if (item == null)
         {
-            GameObject go = Instantiate(prefab.gameObject, grid) as GameObject;
+            GameObject go = Instantiate(prefab.gameObject, grid);
             go.name = "Item" + goodsList.Count;
             item = go.GetCom<MenuGoodsItem>();
             item.Init();
